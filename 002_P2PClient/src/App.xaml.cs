@@ -1,0 +1,110 @@
+using System.Windows;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading.Tasks;
+
+namespace P2PClient
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+        public static string MacAddress { get; set; }
+
+
+        protected override async void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            // Get the device's MAC address
+            MacAddress = GetMacAddress();
+
+            // Check if user is already registered by querying the server
+            UserRecord currentUser = await GetRegisteredUser(MacAddress);
+
+            // A failed request, a non-success status or an unreachable server all yield null here,
+            // so any of them sends the user to registration.
+            if (currentUser == null)
+            {
+                // User is not registered, show RegistrationWindow
+                RegistrationWindow regWin = new RegistrationWindow();
+                // ShowDialog blocks until the dialog closes; the main window is not created until
+                // then.
+                var result = regWin.ShowDialog();
+                // DialogResult is set to true only after the server accepted the record, so both
+                // checks pass together on success.
+                if (result == true && regWin.RegisteredUser != null)
+                {
+                    // Registration was successful, use the registered user
+                    currentUser = regWin.RegisteredUser;
+                }
+                else
+                {
+                    // Registration was not successful or canceled, close the app
+                    Shutdown();
+                    // Without this return the main window would still be built after Shutdown with
+                    // a null user.
+                    return;
+                }
+            }
+
+            // And then show the users list or main window:
+            var mainWin = new MainWindow(currentUser);
+            MainWindow = mainWin;
+            mainWin.Show();
+        }
+
+        /// <summary>
+        /// Returns the first interface that is up, not loopback and has a non-empty address; the
+        /// order comes from the operating system.
+        /// </summary>
+        private string GetMacAddress()
+        {
+            foreach (var nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up &&
+                    nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                {
+                    var mac = nic.GetPhysicalAddress().ToString();
+                    if (!string.IsNullOrWhiteSpace(mac))
+                        return mac;
+                }
+            }
+            // Every machine with no usable interface reports this same value, so they share one
+            // server record.
+            return "UNKNOWN";
+        }
+
+        /// <summary>
+        /// Returns null for any failure, so callers cannot tell "not registered" from "server
+        /// unreachable".
+        /// </summary>
+        private async Task<UserRecord> GetRegisteredUser(string macAddress)
+        {
+            try
+            {
+                HttpClient client = new HttpClient();
+                string url = $"http://203.0.113.10:5000/api/user?mac={macAddress}";
+                HttpResponseMessage response = await client.GetAsync(url);
+                if (response.IsSuccessStatusCode)
+                {
+                    string json = await response.Content.ReadAsStringAsync();
+                    UserRecord user = JsonSerializer.Deserialize<UserRecord>(json);
+                    return user;
+                }
+                else
+                {
+                    // Do not show MessageBox here for non-registered users
+                    return null;
+                }
+            }
+            catch
+            {
+                // Handle exceptions silently
+                return null;
+            }
+        }
+    }
+
+}
