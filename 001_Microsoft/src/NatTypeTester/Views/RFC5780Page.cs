@@ -1,0 +1,6 @@
+using Microsoft.UI.Xaml.Controls;
+
+namespace NatTypeTester.Views {
+    public class RFC5780Page : Page {
+    }
+}
