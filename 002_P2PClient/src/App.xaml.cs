@@ -12,6 +12,13 @@ namespace P2PClient
     {
         public static string MacAddress { get; set; }
 
+        /// <summary>
+        /// Base address of the user server: the P2P_SERVER environment variable, else the fixed
+        /// address.
+        /// </summary>
+        public static string ServerUrl { get; } =
+            System.Environment.GetEnvironmentVariable("P2P_SERVER") ?? "http://203.0.113.10:5000";
+
 
         protected override async void OnStartup(StartupEventArgs e)
         {
@@ -85,7 +92,7 @@ namespace P2PClient
             try
             {
                 HttpClient client = new HttpClient();
-                string url = $"http://203.0.113.10:5000/api/user?mac={macAddress}";
+                string url = $"{ServerUrl}/api/user?mac={macAddress}";
                 HttpResponseMessage response = await client.GetAsync(url);
                 if (response.IsSuccessStatusCode)
                 {

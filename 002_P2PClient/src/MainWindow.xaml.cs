@@ -35,7 +35,7 @@ namespace P2PClient
             try
             {
                 HttpClient client = new HttpClient();
-                string url = $"http://203.0.113.10:5000/api/users";
+                string url = $"{App.ServerUrl}/api/users";
 
                 HttpResponseMessage response = await client.GetAsync(url);
 

@@ -60,7 +60,7 @@ namespace P2PClient
             try
             {
                 HttpClient client = new HttpClient();
-                string url = "http://203.0.113.10:5000/api/user";
+                string url = $"{App.ServerUrl}/api/user";
 
                 string json = JsonSerializer.Serialize(user);
                 var content = new StringContent(json, Encoding.UTF8, "application/json");
