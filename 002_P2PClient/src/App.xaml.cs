@@ -60,6 +60,7 @@ namespace P2PClient
             var mainWin = new MainWindow(currentUser);
             MainWindow = mainWin;
             mainWin.Show();
+            ShutdownMode = ShutdownMode.OnMainWindowClose;
         }
 
         /// <summary>
