@@ -28,10 +28,21 @@ namespace P2PClient
             MacAddress = GetMacAddress();
 
             // Check if user is already registered by querying the server
-            UserRecord currentUser = await GetRegisteredUser(MacAddress);
+            UserRecord currentUser;
+            try
+            {
+                currentUser = await GetRegisteredUser(MacAddress);
+            }
+            catch (System.Exception ex)
+            {
+                // An unreachable server or a timeout must not be taken for "not registered".
+                MessageBox.Show($"无法连接服务器: {ex.Message}", "错误", MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown();
+                return;
+            }
 
-            // A failed request, a non-success status or an unreachable server all yield null here,
-            // so any of them sends the user to registration.
+            // A non-success status or an unreadable reply yields null here and sends the user to
+            // registration.
             if (currentUser == null)
             {
                 // User is not registered, show RegistrationWindow
@@ -85,16 +96,16 @@ namespace P2PClient
         }
 
         /// <summary>
-        /// Returns null for any failure, so callers cannot tell "not registered" from "server
-        /// unreachable".
+        /// Returns null for a non-success status or an unreadable reply; a failed request or a
+        /// timeout throws to the caller.
         /// </summary>
         private async Task<UserRecord> GetRegisteredUser(string macAddress)
         {
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 string url = $"{ServerUrl}/api/user?mac={macAddress}";
-                HttpResponseMessage response = await client.GetAsync(url);
+                using HttpResponseMessage response = await client.GetAsync(url);
                 if (response.IsSuccessStatusCode)
                 {
                     string json = await response.Content.ReadAsStringAsync();
@@ -107,9 +118,9 @@ namespace P2PClient
                     return null;
                 }
             }
-            catch
+            catch (JsonException)
             {
-                // Handle exceptions silently
+                // Handle an unreadable reply silently
                 return null;
             }
         }

@@ -59,13 +59,13 @@ namespace P2PClient
         {
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 string url = $"{App.ServerUrl}/api/user";
 
                 string json = JsonSerializer.Serialize(user);
                 var content = new StringContent(json, Encoding.UTF8, "application/json");
 
-                HttpResponseMessage response = await client.PostAsync(url, content);
+                using HttpResponseMessage response = await client.PostAsync(url, content);
 
                 // Only the status code is used; the response body is ignored and the locally built
                 // record becomes the current user.
