@@ -27,7 +27,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayDismissedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.AccessKeyDisplayDismissed += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayDismissed -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.AccessKeyDisplayDismissed -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs args)> AccessKeyDisplayRequested => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs args)>(obs =>
@@ -35,7 +35,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.AccessKeyDisplayRequested += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayRequested -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.AccessKeyDisplayRequested -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs args)> AccessKeyInvoked => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs args)>(obs =>
@@ -43,7 +43,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.AccessKeyInvoked += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyInvoked -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.AccessKeyInvoked -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs args)> BringIntoViewRequested => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs args)>(obs =>
@@ -51,7 +51,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.BringIntoViewRequested += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).BringIntoViewRequested -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.BringIntoViewRequested -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs args)> CharacterReceived => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs args)>(obs =>
@@ -59,7 +59,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.CharacterReceived += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).CharacterReceived -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.CharacterReceived -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.RoutedEventArgs args)> ContextCanceled => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.RoutedEventArgs args)>(obs =>
@@ -67,7 +67,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.RoutedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.ContextCanceled += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ContextCanceled -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ContextCanceled -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs args)> ContextRequested => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs args)>(obs =>
@@ -75,7 +75,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.ContextRequested += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ContextRequested -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ContextRequested -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.DoubleTappedRoutedEventArgs> DoubleTapped => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.DoubleTappedRoutedEventArgs>(obs =>
@@ -83,7 +83,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.DoubleTappedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.DoubleTapped += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DoubleTapped -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DoubleTapped -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.DragEventArgs> DragEnter => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>(obs =>
@@ -91,7 +91,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.DragEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.DragEnter += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DragEnter -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DragEnter -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.DragEventArgs> DragLeave => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>(obs =>
@@ -99,7 +99,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.DragEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.DragLeave += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DragLeave -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DragLeave -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.DragEventArgs> DragOver => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>(obs =>
@@ -107,7 +107,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.DragEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.DragOver += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DragOver -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DragOver -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DragStartingEventArgs args)> DragStarting => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DragStartingEventArgs args)>(obs =>
@@ -115,7 +115,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.DragStartingEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.DragStarting += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DragStarting -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DragStarting -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.DragEventArgs> Drop => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>(obs =>
@@ -123,7 +123,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.DragEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.Drop += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).Drop -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Drop -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DropCompletedEventArgs args)> DropCompleted => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DropCompletedEventArgs args)>(obs =>
@@ -131,7 +131,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.DropCompletedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.DropCompleted += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).DropCompleted -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DropCompleted -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs args)> GettingFocus => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs args)>(obs =>
@@ -139,7 +139,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.GettingFocus += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).GettingFocus -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.GettingFocus -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.RoutedEventArgs> GotFocus => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>(obs =>
@@ -147,7 +147,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.RoutedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.GotFocus += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).GotFocus -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.GotFocus -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs> Holding => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs>(obs =>
@@ -155,7 +155,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.HoldingEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.Holding += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).Holding -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Holding -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> KeyDown => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>(obs =>
@@ -163,7 +163,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.KeyEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.KeyDown += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).KeyDown -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.KeyDown -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> KeyUp => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>(obs =>
@@ -171,7 +171,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.KeyEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.KeyUp += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).KeyUp -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.KeyUp -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs args)> LosingFocus => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs args)>(obs =>
@@ -179,7 +179,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.LosingFocus += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).LosingFocus -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.LosingFocus -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.RoutedEventArgs> LostFocus => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>(obs =>
@@ -187,7 +187,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.RoutedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.LostFocus += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).LostFocus -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.LostFocus -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.ManipulationCompletedRoutedEventArgs> ManipulationCompleted => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationCompletedRoutedEventArgs>(obs =>
@@ -195,7 +195,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.ManipulationCompletedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.ManipulationCompleted += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationCompleted -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ManipulationCompleted -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.ManipulationDeltaRoutedEventArgs> ManipulationDelta => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationDeltaRoutedEventArgs>(obs =>
@@ -203,7 +203,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.ManipulationDeltaEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.ManipulationDelta += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationDelta -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ManipulationDelta -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingRoutedEventArgs> ManipulationInertiaStarting => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingRoutedEventArgs>(obs =>
@@ -211,7 +211,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.ManipulationInertiaStarting += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationInertiaStarting -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ManipulationInertiaStarting -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.ManipulationStartedRoutedEventArgs> ManipulationStarted => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationStartedRoutedEventArgs>(obs =>
@@ -219,7 +219,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.ManipulationStartedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.ManipulationStarted += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarted -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ManipulationStarted -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.ManipulationStartingRoutedEventArgs> ManipulationStarting => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationStartingRoutedEventArgs>(obs =>
@@ -227,7 +227,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.ManipulationStartingEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.ManipulationStarting += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarting -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ManipulationStarting -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs args)> NoFocusCandidateFound => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs args)>(obs =>
@@ -235,7 +235,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.NoFocusCandidateFound += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).NoFocusCandidateFound -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.NoFocusCandidateFound -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerCanceled => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -243,7 +243,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerCanceled += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCanceled -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerCanceled -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerCaptureLost => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -251,7 +251,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerCaptureLost += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCaptureLost -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerCaptureLost -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerEntered => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -259,7 +259,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerEntered += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerEntered -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerEntered -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerExited => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -267,7 +267,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerExited += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerExited -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerExited -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerMoved => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -275,7 +275,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerMoved += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerMoved -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerMoved -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerPressed => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -283,7 +283,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerPressed += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerPressed -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerPressed -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerReleased => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -291,7 +291,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerReleased += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerReleased -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerReleased -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> PointerWheelChanged => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>(obs =>
@@ -299,7 +299,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.PointerEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PointerWheelChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PointerWheelChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PointerWheelChanged -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> PreviewKeyDown => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>(obs =>
@@ -307,7 +307,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.KeyEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PreviewKeyDown += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyDown -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PreviewKeyDown -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> PreviewKeyUp => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>(obs =>
@@ -315,7 +315,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.KeyEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.PreviewKeyUp += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyUp -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.PreviewKeyUp -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs args)> ProcessKeyboardAccelerators => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs args)>(obs =>
@@ -323,7 +323,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.UIElement, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.ProcessKeyboardAccelerators += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).ProcessKeyboardAccelerators -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ProcessKeyboardAccelerators -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs> RightTapped => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs>(obs =>
@@ -331,7 +331,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.RightTappedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.RightTapped += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).RightTapped -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.RightTapped -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.Input.TappedRoutedEventArgs> Tapped => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.Input.TappedRoutedEventArgs>(obs =>
@@ -339,7 +339,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.Input.TappedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.Tapped += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.UIElement)_data).Tapped -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Tapped -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)> ActualThemeChanged => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)>(obs =>
@@ -347,7 +347,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.FrameworkElement, object> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.ActualThemeChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).ActualThemeChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.ActualThemeChanged -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)> DataContextChanged => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)>(obs =>
@@ -355,7 +355,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.FrameworkElement, global::Microsoft.UI.Xaml.DataContextChangedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.DataContextChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).DataContextChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.DataContextChanged -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs args)> EffectiveViewportChanged => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs args)>(obs =>
@@ -363,7 +363,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.FrameworkElement, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.EffectiveViewportChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).EffectiveViewportChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.EffectiveViewportChanged -= handler);
         });
 
         public global::System.IObservable<object> LayoutUpdated => global::System.Reactive.Linq.Observable.Create<object>(obs =>
@@ -371,7 +371,7 @@ namespace NatTypeTester.Views
             global::System.EventHandler<object> handler =
                 (sender, e) => obs.OnNext(e);
             _data.LayoutUpdated += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).LayoutUpdated -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.LayoutUpdated -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.RoutedEventArgs> Loaded => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>(obs =>
@@ -379,7 +379,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.RoutedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.Loaded += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loaded -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Loaded -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)> Loading => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)>(obs =>
@@ -387,7 +387,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.FrameworkElement, object> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.Loading += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loading -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Loading -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.SizeChangedEventArgs> SizeChanged => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.SizeChangedEventArgs>(obs =>
@@ -395,7 +395,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.SizeChangedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.SizeChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).SizeChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.SizeChanged -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.RoutedEventArgs> Unloaded => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>(obs =>
@@ -403,7 +403,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.RoutedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.Unloaded += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Unloaded -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.Unloaded -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs args)> FocusDisengaged => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs args)>(obs =>
@@ -411,7 +411,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.Control, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.FocusDisengaged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusDisengaged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.FocusDisengaged -= handler);
         });
 
         public global::System.IObservable<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs args)> FocusEngaged => global::System.Reactive.Linq.Observable.Create<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs args)>(obs =>
@@ -419,7 +419,7 @@ namespace NatTypeTester.Views
             global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.Control, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs> handler =
                 (sender, args) => obs.OnNext((sender, args));
             _data.FocusEngaged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusEngaged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.FocusEngaged -= handler);
         });
 
         public global::System.IObservable<global::Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs> IsEnabledChanged => global::System.Reactive.Linq.Observable.Create<global::Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs>(obs =>
@@ -427,7 +427,7 @@ namespace NatTypeTester.Views
             global::Microsoft.UI.Xaml.DependencyPropertyChangedEventHandler handler =
                 (sender, e) => obs.OnNext(e);
             _data.IsEnabledChanged += handler;
-            return global::System.Reactive.Disposables.Disposable.Create(() => ((global::Microsoft.UI.Xaml.Controls.Control)_data).IsEnabledChanged -= handler);
+            return global::System.Reactive.Disposables.Disposable.Create(() => _data.IsEnabledChanged -= handler);
         });
     }
 }

@@ -41,11 +41,11 @@ namespace Microsoft.UI.Xaml.Controls {
                     // calls OnCompleted or OnError, so it ends only when the subscription is
                     // disposed.
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayDismissedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayDismissed += eventHandler;
+                    _data.AccessKeyDisplayDismissed += eventHandler;
                     // Disposing the subscription runs this and removes the same local handler
                     // instance that was added, so only this subscriber is detached and any others
                     // on the same control keep receiving events.
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayDismissed -= eventHandler; });
+                    return Disposable.Create(() => { _data.AccessKeyDisplayDismissed -= eventHandler; });
                 });
             }
         }
@@ -53,8 +53,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyDisplayRequestedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayRequested += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyDisplayRequested -= eventHandler; });
+                    _data.AccessKeyDisplayRequested += eventHandler;
+                    return Disposable.Create(() => { _data.AccessKeyDisplayRequested -= eventHandler; });
                 });
             }
         }
@@ -62,8 +62,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.AccessKeyInvokedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyInvoked += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).AccessKeyInvoked -= eventHandler; });
+                    _data.AccessKeyInvoked += eventHandler;
+                    return Disposable.Create(() => { _data.AccessKeyInvoked -= eventHandler; });
                 });
             }
         }
@@ -71,8 +71,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.BringIntoViewRequestedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).BringIntoViewRequested += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).BringIntoViewRequested -= eventHandler; });
+                    _data.BringIntoViewRequested += eventHandler;
+                    return Disposable.Create(() => { _data.BringIntoViewRequested -= eventHandler; });
                 });
             }
         }
@@ -83,8 +83,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.CharacterReceivedRoutedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).CharacterReceived += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).CharacterReceived -= eventHandler; });
+                    _data.CharacterReceived += eventHandler;
+                    return Disposable.Create(() => { _data.CharacterReceived -= eventHandler; });
                 });
             }
         }
@@ -95,8 +95,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.RoutedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.RoutedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.RoutedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ContextCanceled += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ContextCanceled -= eventHandler; });
+                    _data.ContextCanceled += eventHandler;
+                    return Disposable.Create(() => { _data.ContextCanceled -= eventHandler; });
                 });
             }
         }
@@ -104,8 +104,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ContextRequestedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ContextRequested += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ContextRequested -= eventHandler; });
+                    _data.ContextRequested += eventHandler;
+                    return Disposable.Create(() => { _data.ContextRequested -= eventHandler; });
                 });
             }
         }
@@ -119,8 +119,8 @@ namespace Microsoft.UI.Xaml.Controls {
                     // sender. Events with a typed sender emit a (sender, args) tuple, so these two
                     // shapes cannot be merged without a Select.
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.DoubleTappedRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DoubleTapped += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DoubleTapped -= eventHandler; });
+                    _data.DoubleTapped += eventHandler;
+                    return Disposable.Create(() => { _data.DoubleTapped -= eventHandler; });
                 });
             }
         }
@@ -131,8 +131,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>((IObserver<global::Microsoft.UI.Xaml.DragEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.DragEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DragEnter += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DragEnter -= eventHandler; });
+                    _data.DragEnter += eventHandler;
+                    return Disposable.Create(() => { _data.DragEnter -= eventHandler; });
                 });
             }
         }
@@ -140,8 +140,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>((IObserver<global::Microsoft.UI.Xaml.DragEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.DragEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DragLeave += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DragLeave -= eventHandler; });
+                    _data.DragLeave += eventHandler;
+                    return Disposable.Create(() => { _data.DragLeave -= eventHandler; });
                 });
             }
         }
@@ -149,8 +149,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>((IObserver<global::Microsoft.UI.Xaml.DragEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.DragEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DragOver += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DragOver -= eventHandler; });
+                    _data.DragOver += eventHandler;
+                    return Disposable.Create(() => { _data.DragOver -= eventHandler; });
                 });
             }
         }
@@ -161,8 +161,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DragStartingEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DragStartingEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DragStartingEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DragStarting += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DragStarting -= eventHandler; });
+                    _data.DragStarting += eventHandler;
+                    return Disposable.Create(() => { _data.DragStarting -= eventHandler; });
                 });
             }
         }
@@ -170,8 +170,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.DragEventArgs>((IObserver<global::Microsoft.UI.Xaml.DragEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.DragEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).Drop += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).Drop -= eventHandler; });
+                    _data.Drop += eventHandler;
+                    return Disposable.Create(() => { _data.Drop -= eventHandler; });
                 });
             }
         }
@@ -182,8 +182,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DropCompletedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DropCompletedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.DropCompletedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).DropCompleted += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).DropCompleted -= eventHandler; });
+                    _data.DropCompleted += eventHandler;
+                    return Disposable.Create(() => { _data.DropCompleted -= eventHandler; });
                 });
             }
         }
@@ -195,8 +195,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.GettingFocusEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).GettingFocus += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).GettingFocus -= eventHandler; });
+                    _data.GettingFocus += eventHandler;
+                    return Disposable.Create(() => { _data.GettingFocus -= eventHandler; });
                 });
             }
         }
@@ -208,8 +208,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.RoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).GotFocus += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).GotFocus -= eventHandler; });
+                    _data.GotFocus += eventHandler;
+                    return Disposable.Create(() => { _data.GotFocus -= eventHandler; });
                 });
             }
         }
@@ -217,8 +217,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).Holding += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).Holding -= eventHandler; });
+                    _data.Holding += eventHandler;
+                    return Disposable.Create(() => { _data.Holding -= eventHandler; });
                 });
             }
         }
@@ -229,8 +229,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).KeyDown += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).KeyDown -= eventHandler; });
+                    _data.KeyDown += eventHandler;
+                    return Disposable.Create(() => { _data.KeyDown -= eventHandler; });
                 });
             }
         }
@@ -238,8 +238,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).KeyUp += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).KeyUp -= eventHandler; });
+                    _data.KeyUp += eventHandler;
+                    return Disposable.Create(() => { _data.KeyUp -= eventHandler; });
                 });
             }
         }
@@ -250,8 +250,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.LosingFocusEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).LosingFocus += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).LosingFocus -= eventHandler; });
+                    _data.LosingFocus += eventHandler;
+                    return Disposable.Create(() => { _data.LosingFocus -= eventHandler; });
                 });
             }
         }
@@ -259,8 +259,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.RoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).LostFocus += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).LostFocus -= eventHandler; });
+                    _data.LostFocus += eventHandler;
+                    return Disposable.Create(() => { _data.LostFocus -= eventHandler; });
                 });
             }
         }
@@ -271,8 +271,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationCompletedRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.ManipulationCompletedRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.ManipulationCompletedRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationCompleted += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationCompleted -= eventHandler; });
+                    _data.ManipulationCompleted += eventHandler;
+                    return Disposable.Create(() => { _data.ManipulationCompleted -= eventHandler; });
                 });
             }
         }
@@ -280,8 +280,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationDeltaRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.ManipulationDeltaRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.ManipulationDeltaRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationDelta += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationDelta -= eventHandler; });
+                    _data.ManipulationDelta += eventHandler;
+                    return Disposable.Create(() => { _data.ManipulationDelta -= eventHandler; });
                 });
             }
         }
@@ -289,8 +289,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.ManipulationInertiaStartingRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationInertiaStarting += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationInertiaStarting -= eventHandler; });
+                    _data.ManipulationInertiaStarting += eventHandler;
+                    return Disposable.Create(() => { _data.ManipulationInertiaStarting -= eventHandler; });
                 });
             }
         }
@@ -298,8 +298,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationStartedRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.ManipulationStartedRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.ManipulationStartedRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarted += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarted -= eventHandler; });
+                    _data.ManipulationStarted += eventHandler;
+                    return Disposable.Create(() => { _data.ManipulationStarted -= eventHandler; });
                 });
             }
         }
@@ -307,8 +307,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.ManipulationStartingRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.ManipulationStartingRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.ManipulationStartingRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarting += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ManipulationStarting -= eventHandler; });
+                    _data.ManipulationStarting += eventHandler;
+                    return Disposable.Create(() => { _data.ManipulationStarting -= eventHandler; });
                 });
             }
         }
@@ -319,8 +319,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.NoFocusCandidateFoundEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).NoFocusCandidateFound += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).NoFocusCandidateFound -= eventHandler; });
+                    _data.NoFocusCandidateFound += eventHandler;
+                    return Disposable.Create(() => { _data.NoFocusCandidateFound -= eventHandler; });
                 });
             }
         }
@@ -332,8 +332,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCanceled += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCanceled -= eventHandler; });
+                    _data.PointerCanceled += eventHandler;
+                    return Disposable.Create(() => { _data.PointerCanceled -= eventHandler; });
                 });
             }
         }
@@ -341,8 +341,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCaptureLost += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerCaptureLost -= eventHandler; });
+                    _data.PointerCaptureLost += eventHandler;
+                    return Disposable.Create(() => { _data.PointerCaptureLost -= eventHandler; });
                 });
             }
         }
@@ -350,8 +350,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerEntered += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerEntered -= eventHandler; });
+                    _data.PointerEntered += eventHandler;
+                    return Disposable.Create(() => { _data.PointerEntered -= eventHandler; });
                 });
             }
         }
@@ -359,8 +359,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerExited += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerExited -= eventHandler; });
+                    _data.PointerExited += eventHandler;
+                    return Disposable.Create(() => { _data.PointerExited -= eventHandler; });
                 });
             }
         }
@@ -372,8 +372,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerMoved += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerMoved -= eventHandler; });
+                    _data.PointerMoved += eventHandler;
+                    return Disposable.Create(() => { _data.PointerMoved -= eventHandler; });
                 });
             }
         }
@@ -381,8 +381,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerPressed += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerPressed -= eventHandler; });
+                    _data.PointerPressed += eventHandler;
+                    return Disposable.Create(() => { _data.PointerPressed -= eventHandler; });
                 });
             }
         }
@@ -390,8 +390,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerReleased += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerReleased -= eventHandler; });
+                    _data.PointerReleased += eventHandler;
+                    return Disposable.Create(() => { _data.PointerReleased -= eventHandler; });
                 });
             }
         }
@@ -403,8 +403,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PointerWheelChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PointerWheelChanged -= eventHandler; });
+                    _data.PointerWheelChanged += eventHandler;
+                    return Disposable.Create(() => { _data.PointerWheelChanged -= eventHandler; });
                 });
             }
         }
@@ -416,8 +416,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyDown += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyDown -= eventHandler; });
+                    _data.PreviewKeyDown += eventHandler;
+                    return Disposable.Create(() => { _data.PreviewKeyDown -= eventHandler; });
                 });
             }
         }
@@ -425,8 +425,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyUp += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).PreviewKeyUp -= eventHandler; });
+                    _data.PreviewKeyUp += eventHandler;
+                    return Disposable.Create(() => { _data.PreviewKeyUp -= eventHandler; });
                 });
             }
         }
@@ -437,8 +437,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.UIElement sender, global::Microsoft.UI.Xaml.Input.ProcessKeyboardAcceleratorEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).ProcessKeyboardAccelerators += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).ProcessKeyboardAccelerators -= eventHandler; });
+                    _data.ProcessKeyboardAccelerators += eventHandler;
+                    return Disposable.Create(() => { _data.ProcessKeyboardAccelerators -= eventHandler; });
                 });
             }
         }
@@ -446,8 +446,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).RightTapped += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).RightTapped -= eventHandler; });
+                    _data.RightTapped += eventHandler;
+                    return Disposable.Create(() => { _data.RightTapped -= eventHandler; });
                 });
             }
         }
@@ -455,8 +455,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.Input.TappedRoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.Input.TappedRoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.Input.TappedRoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.UIElement)_data).Tapped += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.UIElement)_data).Tapped -= eventHandler; });
+                    _data.Tapped += eventHandler;
+                    return Disposable.Create(() => { _data.Tapped -= eventHandler; });
                 });
             }
         }
@@ -470,8 +470,8 @@ namespace Microsoft.UI.Xaml.Controls {
                     // not as NavigationView. Callers need a cast to reach the control's own
                     // members.
                     void eventHandler(global::Microsoft.UI.Xaml.FrameworkElement sender, object args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).ActualThemeChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).ActualThemeChanged -= eventHandler; });
+                    _data.ActualThemeChanged += eventHandler;
+                    return Disposable.Create(() => { _data.ActualThemeChanged -= eventHandler; });
                 });
             }
         }
@@ -482,8 +482,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).DataContextChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).DataContextChanged -= eventHandler; });
+                    _data.DataContextChanged += eventHandler;
+                    return Disposable.Create(() => { _data.DataContextChanged -= eventHandler; });
                 });
             }
         }
@@ -494,8 +494,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.EffectiveViewportChangedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).EffectiveViewportChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).EffectiveViewportChanged -= eventHandler; });
+                    _data.EffectiveViewportChanged += eventHandler;
+                    return Disposable.Create(() => { _data.EffectiveViewportChanged -= eventHandler; });
                 });
             }
         }
@@ -510,8 +510,8 @@ namespace Microsoft.UI.Xaml.Controls {
                     // LayoutUpdated passes a plain object as its args, so subscribers receive that
                     // object unchanged and get no typed payload.
                     void eventHandler(object sender, object e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).LayoutUpdated += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).LayoutUpdated -= eventHandler; });
+                    _data.LayoutUpdated += eventHandler;
+                    return Disposable.Create(() => { _data.LayoutUpdated -= eventHandler; });
                 });
             }
         }
@@ -523,8 +523,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.RoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loaded += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loaded -= eventHandler; });
+                    _data.Loaded += eventHandler;
+                    return Disposable.Create(() => { _data.Loaded -= eventHandler; });
                 });
             }
         }
@@ -535,8 +535,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)>((IObserver<(global::Microsoft.UI.Xaml.FrameworkElement sender, object args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.FrameworkElement sender, object args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loading += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Loading -= eventHandler; });
+                    _data.Loading += eventHandler;
+                    return Disposable.Create(() => { _data.Loading -= eventHandler; });
                 });
             }
         }
@@ -549,8 +549,8 @@ namespace Microsoft.UI.Xaml.Controls {
                     // OnNext runs on whatever thread raises the event, and this type never moves
                     // it to a scheduler.
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.SizeChangedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).SizeChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).SizeChanged -= eventHandler; });
+                    _data.SizeChanged += eventHandler;
+                    return Disposable.Create(() => { _data.SizeChanged -= eventHandler; });
                 });
             }
         }
@@ -562,8 +562,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<global::Microsoft.UI.Xaml.RoutedEventArgs>((IObserver<global::Microsoft.UI.Xaml.RoutedEventArgs> obs) => {
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Unloaded += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.FrameworkElement)_data).Unloaded -= eventHandler; });
+                    _data.Unloaded += eventHandler;
+                    return Disposable.Create(() => { _data.Unloaded -= eventHandler; });
                 });
             }
         }
@@ -575,8 +575,8 @@ namespace Microsoft.UI.Xaml.Controls {
                 return Observable.Create<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs args)> obs) => {
                     // The sender is typed as Control here, following the event's declaring type.
                     void eventHandler(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusDisengagedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusDisengaged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusDisengaged -= eventHandler; });
+                    _data.FocusDisengaged += eventHandler;
+                    return Disposable.Create(() => { _data.FocusDisengaged -= eventHandler; });
                 });
             }
         }
@@ -584,8 +584,8 @@ namespace Microsoft.UI.Xaml.Controls {
             get {
                 return Observable.Create<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs args)>((IObserver<(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs args)> obs) => {
                     void eventHandler(global::Microsoft.UI.Xaml.Controls.Control sender, global::Microsoft.UI.Xaml.Controls.FocusEngagedEventArgs args) => obs.OnNext((sender, args));
-                    ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusEngaged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.Controls.Control)_data).FocusEngaged -= eventHandler; });
+                    _data.FocusEngaged += eventHandler;
+                    return Disposable.Create(() => { _data.FocusEngaged -= eventHandler; });
                 });
             }
         }
@@ -598,8 +598,8 @@ namespace Microsoft.UI.Xaml.Controls {
                     // Only the DependencyPropertyChangedEventArgs are forwarded. The old and new
                     // IsEnabled values are read from it.
                     void eventHandler(object sender, global::Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs e) => obs.OnNext(e);
-                    ((global::Microsoft.UI.Xaml.Controls.Control)_data).IsEnabledChanged += eventHandler;
-                    return Disposable.Create(() => { ((global::Microsoft.UI.Xaml.Controls.Control)_data).IsEnabledChanged -= eventHandler; });
+                    _data.IsEnabledChanged += eventHandler;
+                    return Disposable.Create(() => { _data.IsEnabledChanged -= eventHandler; });
                 });
             }
         }
@@ -612,8 +612,6 @@ namespace Microsoft.UI.Xaml.Controls {
                     // The sender here is typed as NavigationView, so subscribers can use it
                     // directly without a cast.
                     void eventHandler(global::Microsoft.UI.Xaml.Controls.NavigationView sender, global::Microsoft.UI.Xaml.Controls.NavigationViewDisplayModeChangedEventArgs args) => obs.OnNext((sender, args));
-                    // NavigationView's own events need no cast because the field is already typed
-                    // as NavigationView.
                     _data.DisplayModeChanged += eventHandler;
                     return Disposable.Create(() => { _data.DisplayModeChanged -= eventHandler; });
                 });
