@@ -109,8 +109,7 @@ namespace P2PClient
                 if (response.IsSuccessStatusCode)
                 {
                     string json = await response.Content.ReadAsStringAsync();
-                    UserRecord user = JsonSerializer.Deserialize<UserRecord>(json);
-                    return user;
+                    return JsonSerializer.Deserialize<UserRecord>(json);
                 }
                 else
                 {

@@ -74,13 +74,12 @@ namespace P2PClient
                 // CheckUPNPWithOpenNatAsync catches its own exceptions, so the outcome reaches the
                 // user as true or false.
                 isUPNPEnabled = await CheckUPNPWithOpenNatAsync();
-                var UPNPresult = isUPNPEnabled ? "你当前网络的UPNP功能已启用" : "你当前网络的UPNP功能未启用";
-                MessageBox.Show(UPNPresult, "UPNP状态检测结果", MessageBoxButton.OK, MessageBoxImage.Information);
+                MessageBox.Show(isUPNPEnabled ? "你当前网络的UPNP功能已启用" : "你当前网络的UPNP功能未启用",
+                    "UPNP状态检测结果", MessageBoxButton.OK, MessageBoxImage.Information);
             }
             catch (Exception ex)
             {
-                var UPNPresultBAD = $"检测 UPNP 失败: {ex.Message}";
-                MessageBox.Show(UPNPresultBAD, "UPNP状态检测出现错误", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show($"检测 UPNP 失败: {ex.Message}", "UPNP状态检测出现错误", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -104,7 +103,7 @@ namespace P2PClient
                 // Success requires both finding a device and reading its external address.
                 return true; // 如果成功，说明支持 UPnP
             }
-            catch (Exception ex) when (ex is Open.Nat.NatDeviceNotFoundException)
+            catch (Open.Nat.NatDeviceNotFoundException)
             {
                 Console.WriteLine("未找到支持 UPnP 的设备");
                 return false;
